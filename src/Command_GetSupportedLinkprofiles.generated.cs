@@ -1,0 +1,39 @@
+/*
+ * Builds the 'getsupportedlinkprofiles' command text, which takes no options: ToString always
+ * returns the lowercased name, and FromString splits its input but assigns nothing, so parsing
+ * leaves the instance unchanged. Its command type is NON_CONFIG.
+ */
+using System;
+using System.Text;
+using System.Collections.Generic;
+using BELMEZA.ENUM;
+namespace BELMEZA
+{
+	public class Command_GetSupportedLinkprofiles:Command
+	{
+		public static string commandName = "GetSupportedLinkprofiles";
+		private Dictionary<string, bool> _paramPresentDict;
+
+		public override COMMAND_TYPE getCommandType()
+        {
+            return COMMAND_TYPE.NON_CONFIG;
+        }
+		public Command_GetSupportedLinkprofiles() : base()
+		{
+			_paramPresentDict = new Dictionary<string,bool>();
+		}
+
+		public override string ToString()
+		{
+			StringBuilder sb = new StringBuilder();
+			sb.Append(commandName.ToLower());
+			
+			return sb.ToString();
+		}
+		public override void FromString(string str)
+		{
+			string[] ss = str.Split(new char[]{','});
+			string[] cnodes = ss[0].Split(new char[]{'.'});
+		}
+	}
+}
