@@ -78,9 +78,9 @@ namespace BELMEZA
         }
 
         /// <summary>
-        /// The key is case-sensitive and matched only as a prefix, and the value is the text after
-        /// the first colon. For example, "Count: 5" with key "Count" gives "5", and text after a
-        /// second colon is dropped.
+        /// The key is case-sensitive and matched only as a prefix of the line with its leading spaces
+        /// skipped, and the value is the text after the first colon. For example, "Count: 5" or
+        /// " Count: 5" with key "Count" gives "5", and text after a second colon is dropped.
         /// </summary>
         public static String GetNodeValue1(String[] strArray, String key)
         {
@@ -88,7 +88,7 @@ namespace BELMEZA
             int strIndex = -1;
             for (int i = 0; i <= strArray.Length - 1; i++)
             {
-                if (strArray[i].StartsWith(key))
+                if (strArray[i].TrimStart().StartsWith(key))
                 {
                     strIndex = i;
                     break;
@@ -106,15 +106,15 @@ namespace BELMEZA
         }
 
         /// <summary>
-        /// Both the key and each line are lowercased, so key "tag" is also found in a line such as
-        /// "TagID 1".
+        /// Both the key and each line are lowercased, and leading spaces of a line are skipped, so key
+        /// "tag" is also found in a line such as " TagID 1".
         /// </summary>
         public static bool IsNodePresent(String[] strArray, String key)
         {
             key = key.ToLower();
             for (int i = 0; i <= strArray.Length - 1; i++)
             {
-                if (strArray[i].ToLower().StartsWith(key))
+                if (strArray[i].TrimStart().ToLower().StartsWith(key))
                 {
                     return true;
                 }

@@ -1150,10 +1150,10 @@ namespace BELMEZA
             if (_paramPresentDict["BlockMask"])
             {
                 cmdStr.Append(" " + ".BlockMask".ToLower() + " ");
-                // The mask is converted with the 'byteArray' kind and an empty format, the same
+                // The mask is converted with the 'byteArray' kind and the HEX format, the same
                 // pair FromString passes to ParseArrayFromString, so the two calls must change
                 // together.
-                cmdStr.Append(ASCIIUtil.ConvertArrayToString(BlockMask, "byteArray", ""));
+                cmdStr.Append(ASCIIUtil.ConvertArrayToString(BlockMask, "byteArray", "HEX"));
             }
 
             if (_paramPresentDict["CriteriaIndex"])
@@ -1223,9 +1223,9 @@ namespace BELMEZA
             nodeVal = ASCIIUtil.GetNodeValue(nodes, "BlockMask");
             if (!ASCIIUtil.isNullOrBlank(nodeVal))
             {
-                // The cast requires the parser to return a byte[]; the 'byteArray' kind and empty
+                // The cast requires the parser to return a byte[]; the 'byteArray' kind and HEX
                 // format mirror the ToString side.
-                BlockMask = (byte[])ASCIIUtil.ParseArrayFromString(nodeVal, "byteArray", "");
+                BlockMask = (byte[])ASCIIUtil.ParseArrayFromString(nodeVal, "byteArray", "HEX");
             }
 
             nodeVal = ASCIIUtil.GetNodeValue(nodes, "CriteriaIndex");

@@ -7,7 +7,6 @@
 using System;
 using System.Text;
 using System.Collections.Generic;
-using BELMEZA.ENUM;
 namespace BELMEZA
 {
 	public class Command_ChangeConfig:Command

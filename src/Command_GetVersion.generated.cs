@@ -6,7 +6,6 @@
 using System;
 using System.Text;
 using System.Collections.Generic;
-using BELMEZA.ENUM;
 namespace BELMEZA
 {
 	public class Command_GetVersion:Command

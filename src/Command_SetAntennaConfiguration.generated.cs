@@ -6,7 +6,6 @@
  */
 using System;
 using System.Text;
-using BELMEZA.ENUM;
 using System.Collections.Generic;
 namespace BELMEZA
 {

@@ -2,12 +2,11 @@
  * Builds and parses the report configuration command, which wraps a nested report configuration
  * and a NoExec flag. When the nested configuration is not null, ToString appends its text right
  * after the name, then '.noexec' if that flag was set to true. FromString replaces the nested
- * configuration with one parsed from the whole input.
+ * configuration with one parsed from the whole input and reads the NoExec flag back.
  */
 using System;
 using System.Text;
 using System.Collections.Generic;
-using BELMEZA.ENUM;
 namespace BELMEZA
 {
 	public class Command_SetReportConfig:Command
@@ -54,6 +53,7 @@ namespace BELMEZA
 			string[] cnodes = ss[0].Split(new char[]{'.'});
 			ReportConfig = new Param_ReportConfig();
 			ReportConfig.FromString(str);
+			NoExec = ASCIIUtil.IsNodePresent(cnodes, "NoExec");
 		}
 	}
 }

@@ -8,7 +8,6 @@
 using System;
 
 using System.Xml.Serialization;
-using System.ComponentModel;
 
 namespace BELMEZA
 {

@@ -15,14 +15,14 @@ using System.Text;
 namespace BELMEZA
 {
     /// <summary>
-    /// Short form of Command_ProtocolConfig.
+    /// Represents the protocol config command.
     /// </summary>
-    public class Command_ProtocolConfigShort : Command
+    public class Command_ProtocolConfig : Command
     {
         /// <summary>
         /// Constructor to initialize the param present dictionary.
         /// </summary>
-        public Command_ProtocolConfigShort()
+        public Command_ProtocolConfig()
         {
             // Every key starts false, so ToString writes nothing for an option until its setter
             // has run. The keys must be spelt exactly as in the setters and in ToString: a setter
@@ -70,9 +70,9 @@ namespace BELMEZA
         #region constants
 
         /// <summary>
-        /// Short command string representing the protocol config command.
+        /// Command string representing the protocol config command.
         /// </summary>
-        public static String commandName = "sa";
+        public static String commandName = "ProtocolConfig";
 
         #endregion
 
@@ -441,8 +441,8 @@ namespace BELMEZA
             set
             {
                 m_IncPowerEventNotify = value;
-                // Power notices, like temperature notices, are written under their full lowercased
-                // names rather than a two-letter token.
+                // Power notices, like all other notices, are written under their full lowercased
+                // names.
                 _paramPresentDict["IncPowerEventNotify"] = true;
             }
         }
@@ -651,11 +651,9 @@ namespace BELMEZA
 
             if ((_paramPresentDict["IncOperEndSummaryNotify"] == true) && (IncOperEndSummaryNotify == true))
             {
-                // The include forms of the operation-end, inventory-end, operation-start,
-                // operation-stop, trigger and battery notices are written as the two-letter tokens
-                // .io, .ii, .is, .it, .ig and .ib. Their exclude forms use the full property name
+                // Both the include and exclude forms of every notice use the full property name
                 // lowercased.
-                commandBuilder.Append(" " + ".io".ToLower());
+                commandBuilder.Append(" " + ".IncOperEndSummaryNotify".ToLower());
             }
             if ((_paramPresentDict["ExcOperEndSummaryNotify"] == true) && (ExcOperEndSummaryNotify == true))
             {
@@ -665,17 +663,17 @@ namespace BELMEZA
 
             if ((_paramPresentDict["IncInvEndSummaryNotify"] == true) && (IncInvEndSummaryNotify == true))
             {
-                commandBuilder.Append(" " + ".ii".ToLower());
+                commandBuilder.Append(" " + ".IncInvEndSummaryNotify".ToLower());
             }
             if ((_paramPresentDict["ExcInvEndSummaryNotify"] == true) && (ExcInvEndSummaryNotify == true))
             {
                 commandBuilder.Append(" " + ".ExcInvEndSummaryNotify".ToLower());
             }
 
-            // The include form of the start notice is written as ".is".
+            // The include form of the start notice is written as ".incstartoperationnotify".
             if ((_paramPresentDict["IncStartOperationNotify"] == true) && (IncStartOperationNotify == true))
             {
-                commandBuilder.Append(" " + ".is".ToLower());
+                commandBuilder.Append(" " + ".IncStartOperationNotify".ToLower());
             }
             if ((_paramPresentDict["ExcStartOperationNotify"] == true) && (ExcStartOperationNotify == true))
             {
@@ -684,18 +682,18 @@ namespace BELMEZA
 
             if ((_paramPresentDict["IncStopOperationNotify"] == true) && (IncStopOperationNotify == true))
             {
-                commandBuilder.Append(" " + ".it".ToLower());
+                commandBuilder.Append(" " + ".IncStopOperationNotify".ToLower());
             }
             if ((_paramPresentDict["ExcStopoperationNotify"] == true) && (ExcStopoperationNotify == true))
             {
                 commandBuilder.Append(" " + ".ExcStopoperationNotify".ToLower());
             }
 
-            // The include form of the trigger notice is written as ".ig", and its exclude form as
+            // The include form of the trigger notice is written as ".inctriggereventnotify", and its exclude form as
             // ".exctriggereventnotify".
             if ((_paramPresentDict["Inctriggereventnotify"] == true) && (Inctriggereventnotify == true))
             {
-                commandBuilder.Append(" " + ".ig".ToLower());
+                commandBuilder.Append(" " + ".Inctriggereventnotify".ToLower());
             }
             if ((_paramPresentDict["Exctriggereventnotify"] == true) && (Exctriggereventnotify == true))
             {
@@ -704,7 +702,7 @@ namespace BELMEZA
 
             if ((_paramPresentDict["IncBatteryEventNotify"] == true) && (IncBatteryEventNotify == true))
             {
-                commandBuilder.Append(" " + ".ib".ToLower());
+                commandBuilder.Append(" " + ".IncBatteryEventNotify".ToLower());
             }
             if ((_paramPresentDict["ExcBatteryEventNotify"] == true) && (ExcBatteryEventNotify == true))
             {
@@ -713,8 +711,7 @@ namespace BELMEZA
 
             if ((_paramPresentDict["IncTemperatureEventNotify"] == true) && (IncTemperatureEventNotify == true))
             {
-                // Temperature and power notices have no short token here. Both the include and
-                // exclude forms use the full lowercased name.
+                // Both the include and exclude forms use the full lowercased name.
                 commandBuilder.Append(" " + ".IncTemperatureEventNotify".ToLower());
             }
             if ((_paramPresentDict["ExcTemperatureEventNotify"] == true) && (ExcTemperatureEventNotify == true))
@@ -750,8 +747,8 @@ namespace BELMEZA
             // segment, and every flag then ends up false.
             String[] readerCommandResponse = str.Split(new char[] { ',' });
             Char[] delimiter = { '.' };
-            // Splitting on '.' turns a line such as "sa .echoon .debuglevel 2" into the tokens "sa
-            // ", "echoon " and "debuglevel 2", which ASCIIUtil then searches by option name.
+            // Splitting on '.' turns a line such as "protocolconfig .echoon .debuglevel 2" into the tokens
+            // "protocolconfig ", "echoon " and "debuglevel 2", which ASCIIUtil then searches by option name.
             String[] commandTokens = readerCommandResponse[0].Split(delimiter);
 
             // Each flag is assigned on both branches, so after parsing every boolean option is
