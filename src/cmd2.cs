@@ -61,7 +61,7 @@ namespace BELMEZA
             Response_Status ret = new Response_Status();
             ret.command = str.Split(',')[0].Split(':')[1];
             ret.command = ret.command.Replace(" ", string.Empty);
-            ret.Status = str.Split(',')[1].Split(':')[1];
+            ret.Status = str.Split(',')[1].Split(new char[] { ':' }, 2)[1];
             return ret;
         }
     }
