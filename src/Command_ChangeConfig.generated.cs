@@ -54,7 +54,7 @@ namespace BELMEZA
 				// Unlike the integer-coded enums of the query command, the mode is read as a
 				// string and passed as a string to the enum lookup.
 				string val =(string) ASCIIUtil.ParseValueTypeFromString(strVal,"String","");
-				Mode = (ENUM_CHANGE_CONFIG_MODE)ENUMUtil.GetEnumFromString<ENUM_CHANGE_CONFIG_MODE>(val);
+				Mode = ENUMUtil.GetEnumFromString<ENUM_CHANGE_CONFIG_MODE>(val);
 			}
 		}
 	}

@@ -116,19 +116,19 @@ namespace BELMEZA
 			if(!ASCIIUtil.isNullOrBlank(strVal))
 			{
 				int val =(int) ASCIIUtil.ParseValueTypeFromString(strVal,"int","");
-				QuerySelect = (ENUM_SL_FLAG)ENUMUtil.GetEnumFromString<ENUM_SL_FLAG>(val);
+				QuerySelect = ENUMUtil.GetEnumFromString<ENUM_SL_FLAG>(val);
 			}
 			strVal = ASCIIUtil.GetNodeValue(cnodes, "QuerySession");
 			if(!ASCIIUtil.isNullOrBlank(strVal))
 			{
 				int val =(int) ASCIIUtil.ParseValueTypeFromString(strVal,"int","");
-				QuerySession = (ENUM_SESSION)ENUMUtil.GetEnumFromString<ENUM_SESSION>(val);
+				QuerySession = ENUMUtil.GetEnumFromString<ENUM_SESSION>(val);
 			}
 			strVal = ASCIIUtil.GetNodeValue(cnodes, "QueryTarget");
 			if(!ASCIIUtil.isNullOrBlank(strVal))
 			{
 				int val =(int) ASCIIUtil.ParseValueTypeFromString(strVal,"int","");
-				QueryTarget = (ENUM_STATE)ENUMUtil.GetEnumFromString<ENUM_STATE>(val);
+				QueryTarget = ENUMUtil.GetEnumFromString<ENUM_STATE>(val);
 			}
 			strVal = ASCIIUtil.GetNodeValue(cnodes, "Population");
 			if(!ASCIIUtil.isNullOrBlank(strVal))
